@@ -1,0 +1,37 @@
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Options;
+using Volo.Abp;
+using Volo.Abp.Localization;
+using Volo.Abp.Localization.ExceptionHandling;
+using Volo.Abp.Validation;
+using Volo.Abp.Validation.Localization;
+using Volo.Abp.VirtualFileSystem;
+using Xunit;
+using Zalvotia.Ics.Gantry.Localization;
+
+namespace Zalvotia.Ics.Gantry;
+
+public class GantryDomainSharedModuleTests
+{
+    [Fact]
+    public void Application_initializes_with_the_module_configuration()
+    {
+        using var application = AbpApplicationFactory.Create<GantryDomainSharedModule>();
+        application.Initialize();
+        Assert.Contains(application.Modules, module => module.Type == typeof(AbpValidationModule));
+        var services = application.ServiceProvider;
+
+        var resource = services.GetRequiredService<IOptions<AbpLocalizationOptions>>().Value
+            .Resources[typeof(GantryResource)];
+        Assert.Equal("zh-Hans", resource.DefaultCultureName);
+        Assert.Equal(new[] { typeof(AbpValidationResource) }, resource.BaseResourceTypes);
+        Assert.Equal(new[] { "/Localization/Gantry" }, resource.VirtualJsonPaths);
+
+        var fileSets = services.GetRequiredService<IOptions<AbpVirtualFileSystemOptions>>().Value.FileSets;
+        Assert.Contains(fileSets, provider => provider.GetFileInfo("/Localization/Gantry/zh-Hans.json").Exists);
+
+        var mappings = services.GetRequiredService<IOptions<AbpExceptionLocalizationOptions>>().Value
+            .ErrorCodeNamespaceMappings;
+        Assert.Equal(typeof(GantryResource), mappings["Gantry"]);
+    }
+}
