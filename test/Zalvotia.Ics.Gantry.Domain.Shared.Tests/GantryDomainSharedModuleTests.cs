@@ -1,4 +1,6 @@
+using System.Globalization;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Localization;
 using Microsoft.Extensions.Options;
 using Volo.Abp;
 using Volo.Abp.Localization;
@@ -33,5 +35,24 @@ public class GantryDomainSharedModuleTests
         var mappings = services.GetRequiredService<IOptions<AbpExceptionLocalizationOptions>>().Value
             .ErrorCodeNamespaceMappings;
         Assert.Equal(typeof(GantryResource), mappings["Gantry"]);
+    }
+
+    [Fact]
+    public void Gantry_texts_fall_back_to_the_validation_resource()
+    {
+        using var application = AbpApplicationFactory.Create<GantryDomainSharedModule>();
+        application.Initialize();
+        CultureInfo.CurrentUICulture = new CultureInfo("zh-Hans");
+        var localizer = application.ServiceProvider.GetRequiredService<IStringLocalizer<GantryResource>>();
+
+        var maxLength = localizer["The field {0} must be a string or array type with a maximum length of '{1}'.", "DeviceNo", 64];
+        Assert.False(maxLength.ResourceNotFound);
+        Assert.Equal("DeviceNo 须为字符串或数组，长度不超过 '64'。", maxLength.Value);
+
+        Assert.Equal("{0} 不能为空。", localizer["The {0} field is required."].Value);
+
+        var unknown = localizer["NoSuchKey"];
+        Assert.True(unknown.ResourceNotFound);
+        Assert.Equal("NoSuchKey", unknown.Value);
     }
 }
