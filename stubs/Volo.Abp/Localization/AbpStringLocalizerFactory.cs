@@ -1,8 +1,8 @@
 // Stand-in for the package Volo.Abp.Localization: only the members that its callers use.
 using System;
-using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using System.Text.Json;
 using Microsoft.Extensions.Localization;
 using Microsoft.Extensions.Options;
@@ -16,21 +16,32 @@ namespace Volo.Abp.Localization;
 /// </summary>
 public class AbpStringLocalizerFactory : IStringLocalizerFactory
 {
-    private readonly AbpLocalizationOptions _localizationOptions;
-    private readonly AbpVirtualFileSystemOptions _virtualFileSystemOptions;
-    private readonly ConcurrentDictionary<Type, Dictionary<string, Dictionary<string, string>>> _textsByCulture = new();
+    private readonly AbpLocalizationOptions _options;
+    private readonly Dictionary<(Type Resource, string Culture, string Name), string> _texts = new();
 
     public AbpStringLocalizerFactory(
-        IOptions<AbpLocalizationOptions> localizationOptions,
+        IOptions<AbpLocalizationOptions> options,
         IOptions<AbpVirtualFileSystemOptions> virtualFileSystemOptions)
     {
-        _localizationOptions = localizationOptions.Value;
-        _virtualFileSystemOptions = virtualFileSystemOptions.Value;
+        _options = options.Value;
+        foreach (var resource in _options.Resources.Values)
+        {
+            foreach (var file in resource.VirtualJsonPaths.SelectMany(path =>
+                virtualFileSystemOptions.Value.FileSets.SelectMany(fileSet => fileSet.GetDirectoryContents(path))))
+            {
+                using var stream = file.CreateReadStream();
+                var json = JsonSerializer.Deserialize<JsonLocalizationFile>(stream, JsonSerializerOptions.Web);
+                foreach (var (name, text) in json.Texts)
+                {
+                    _texts[(resource.ResourceType, json.Culture, name)] = text;
+                }
+            }
+        }
     }
 
     public IStringLocalizer Create(Type resourceSource)
     {
-        return new AbpStringLocalizer(this, _localizationOptions.Resources[resourceSource]);
+        return new AbpStringLocalizer(this, _options.Resources[resourceSource]);
     }
 
     public IStringLocalizer Create(string baseName, string location)
@@ -44,59 +55,20 @@ public class AbpStringLocalizerFactory : IStringLocalizerFactory
     /// </summary>
     public string FindText(LocalizationResource resource, string name)
     {
-        var textsByCulture = _textsByCulture.GetOrAdd(resource.ResourceType, _ => ReadTexts(resource));
         foreach (var culture in new[] { CultureInfo.CurrentUICulture.Name, resource.DefaultCultureName })
         {
-            if (textsByCulture.TryGetValue(culture, out var texts) && texts.TryGetValue(name, out var text))
+            if (_texts.TryGetValue((resource.ResourceType, culture, name), out var text))
             {
                 return text;
             }
         }
 
-        foreach (var baseType in resource.BaseResourceTypes)
-        {
-            var text = FindText(_localizationOptions.Resources[baseType], name);
-            if (text != null)
-            {
-                return text;
-            }
-        }
-
-        return null;
+        return resource.BaseResourceTypes
+            .Select(baseType => FindText(_options.Resources[baseType], name))
+            .FirstOrDefault(text => text != null);
     }
 
-    private Dictionary<string, Dictionary<string, string>> ReadTexts(LocalizationResource resource)
-    {
-        var textsByCulture = new Dictionary<string, Dictionary<string, string>>();
-        foreach (var path in resource.VirtualJsonPaths)
-        {
-            foreach (var fileProvider in _virtualFileSystemOptions.FileSets)
-            {
-                foreach (var file in fileProvider.GetDirectoryContents(path))
-                {
-                    using var stream = file.CreateReadStream();
-                    var json = JsonSerializer.Deserialize<JsonLocalizationFile>(stream, new JsonSerializerOptions(JsonSerializerDefaults.Web));
-                    if (!textsByCulture.TryGetValue(json.Culture, out var texts))
-                    {
-                        textsByCulture[json.Culture] = texts = new Dictionary<string, string>();
-                    }
-
-                    foreach (var (key, text) in json.Texts)
-                    {
-                        texts[key] = text;
-                    }
-                }
-            }
-        }
-
-        return textsByCulture;
-    }
-
-    private class JsonLocalizationFile
-    {
-        public string Culture { get; set; }
-        public Dictionary<string, string> Texts { get; set; }
-    }
+    private record JsonLocalizationFile(string Culture, Dictionary<string, string> Texts);
 }
 
 /// <summary>
